@@ -1,0 +1,35 @@
+using UnityEngine;
+
+public class lv8o4COMP : MonoBehaviour {
+
+	public float current;
+	public float timerTwo;
+	public float oldbest;
+
+	void Update () 
+	{
+		timerTwo = Time.timeSinceLevelLoad;
+	}
+	
+	void OnTriggerEnter (Collider col)
+	{
+			
+		var a = col.GetComponent("walk") as walk;
+		a.speed = 5;
+		oldbest = PlayerPrefs.GetFloat("lv8o4best");
+		current = timerTwo;	
+		// The flag is read before it is set below, so on the first finish any time under 1000
+		// seconds becomes the best.
+		if (PlayerPrefs.GetInt("lv8o4") == 0)
+			oldbest = 1000;	
+		if (current >= oldbest) {
+		} else {
+			PlayerPrefs.SetFloat("lv8o4best", current);
+		}
+		PlayerPrefs.SetInt("lv8o4", 1);	
+		Application.LoadLevel("Introduction");
+		menu.mainmenu = false;
+		menu.level8select = true;
+	
+	}
+}
