@@ -81,22 +81,7 @@ public class LevelTests : EngineTest
     {
         var boost = Add<redpower>("redpower");
         boost.power = 3;
-        var sound = Add<BoostSound>("boostsound").gameObject.AddComponent<AudioSource>();
-        var w = Player(5);
-        Time.deltaTime = 1;
-        Frame(boost.gameObject);
-        var turned = boost.transform.rotation * Vector3.forward;
-        Assert.Equal(Math.Sin(35 * Math.PI / 180), turned.x, 5);
-
-        Enter(boost, w);
-        Frame(sound.gameObject);
-        Frame(sound.gameObject);
-        Assert.Equal(8, w.speed);
-        Assert.Equal(1, sound.playCount);
-        Enter(boost, w);
-        Frame(sound.gameObject);
-        Assert.Equal(11, w.speed);
-        Assert.Equal(2, sound.playCount);
+        SpinsAndChangesSpeedWithOneSoundAnEntry(boost, Add<BoostSound>("boostsound"), 8, 11);
     }
 
     [Fact]
@@ -104,21 +89,26 @@ public class LevelTests : EngineTest
     {
         var water = Add<waterbarrier>("waterbarrier");
         water.slower = 2;
-        var sound = Add<WaterSound>("watersound").gameObject.AddComponent<AudioSource>();
+        SpinsAndChangesSpeedWithOneSoundAnEntry(water, Add<WaterSound>("watersound"), 3, 1);
+    }
+
+    static void SpinsAndChangesSpeedWithOneSoundAnEntry(Component trigger, Component soundScript, float once, float twice)
+    {
+        var sound = soundScript.gameObject.AddComponent<AudioSource>();
         var w = Player(5);
         Time.deltaTime = 1;
-        Frame(water.gameObject);
-        var turned = water.transform.rotation * Vector3.forward;
+        Frame(trigger.gameObject);
+        var turned = trigger.transform.rotation * Vector3.forward;
         Assert.Equal(Math.Sin(35 * Math.PI / 180), turned.x, 5);
 
-        Enter(water, w);
+        Enter(trigger, w);
         Frame(sound.gameObject);
         Frame(sound.gameObject);
-        Assert.Equal(3, w.speed);
+        Assert.Equal(once, w.speed);
         Assert.Equal(1, sound.playCount);
-        Enter(water, w);
+        Enter(trigger, w);
         Frame(sound.gameObject);
-        Assert.Equal(1, w.speed);
+        Assert.Equal(twice, w.speed);
         Assert.Equal(2, sound.playCount);
     }
 
@@ -133,7 +123,8 @@ public class LevelTests : EngineTest
         Time.deltaTime = 0.05f;
         Enter(spike, w);
         Assert.Equal(0, walk.willMove);
-        Assert.Equal(0, w.speed + w.gain);
+        Assert.Equal(0, w.speed);
+        Assert.Equal(0, w.gain);
         Assert.Equal(1, w.audio.playCount);
         Assert.Contains(Frame(spike.gameObject), c => c.text == "you died! Touch anywhere to restart.");
 
