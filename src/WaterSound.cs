@@ -12,7 +12,7 @@ public class WaterSound : UnityEngine.MonoBehaviour
     {
         if (somWater)
         {
-            ((UnityEngine.AudioSource)(((UnityEngine.Component)(this)).audio)).Play();
+            audio.Play();
             // Clearing the flag right after Play() makes each request play the clip only once, on
             // the next Update.
             somWater = false;

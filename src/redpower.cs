@@ -20,8 +20,8 @@ public class redpower : UnityEngine.MonoBehaviour
         // The sound flag is raised before the speed change and for every entry. A second entry
         // adds the power again, with no cap.
         BoostSound.somBoost = true;
-        walk item = ((walk)(((UnityEngine.Component)(col)).GetComponent(typeof(walk))));
-        item.speed = item.speed + power;
+        walk player = (walk) col.GetComponent(typeof(walk));
+        player.speed = player.speed + power;
     }
 
     public virtual void Main()
