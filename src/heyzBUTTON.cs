@@ -13,13 +13,12 @@ public class heyzBUTTON : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual void OnGUI()
     {
-        var _bool = true;
         UnityEngine.GUI.skin = guiSkin;
-        if ((menu.mainmenu == _bool))
+        if (menu.mainmenu)
         {
             // The square side is a fraction of the screen width: on a 1024-wide screen it is
             // 1024/4.667, about 219 pixels, inset 5 pixels from the right edge.
-            if (UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 4.667f) - 5, ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 15.48f) - (((float)UnityEngine.Screen.height) / 4.48f), ((float)UnityEngine.Screen.width) / 4.667f,  ((float)UnityEngine.Screen.width) / 4.667f)), hzt))
+            if (UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 4.667f - 5, UnityEngine.Screen.height - UnityEngine.Screen.height / 15.48f - UnityEngine.Screen.height / 4.48f, UnityEngine.Screen.width / 4.667f,  UnityEngine.Screen.width / 4.667f)), hzt))
             {
                 HeyzapLib.checkin();
             }
