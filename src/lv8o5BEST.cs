@@ -19,7 +19,7 @@ public class lv8o5BEST : UnityEngine.MonoBehaviour
         // reads as 0, so an unplayed level shows "best: 0".
         _score = (UnityEngine.Mathf.Floor((_score*100)))/100;
         UnityEngine.GUI.Label((new UnityEngine.Rect(10, 45, 460, 460)), ("best: " + _score));
-        UnityEngine.GUI.Label((new UnityEngine.Rect(10, (((float)UnityEngine.Screen.height) - 30), 460, 460)), "level 8-5");
+        UnityEngine.GUI.Label((new UnityEngine.Rect(10, UnityEngine.Screen.height - 30, 460, 460)), "level 8-5");
     }
 
     public virtual void Main()
