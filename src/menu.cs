@@ -201,28 +201,28 @@ public class menu : UnityEngine.MonoBehaviour
         {
             // The positions are screen-relative, but the sizes are fixed at 128 pixels. On a
             // 1280x720 screen, "play" sits at x=1280-512=768 and y=720-450=270.
-            if (UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 2.5f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.6f), 128, 128)), "play"))
+            if (UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 2.5f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.6f, 128, 128)), "play"))
             {
                 mainmenu = false;
                 levelselect = true;
             }
-            if (UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.35f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.6f), 128, 128)), "help"))
+            if (UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.35f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.6f, 128, 128)), "help"))
             {
                 mainmenu = false;
                 howto = true;
             }
-            if (UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.74f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 2.35f), 128, 128)), "quit"))
+            if (UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.74f, UnityEngine.Screen.height - UnityEngine.Screen.height / 2.35f, 128, 128)), "quit"))
             {
                 UnityEngine.Application.Quit();
             }
             // This colour change remains in effect for the GUI calls that come after it in the
             // same pass, including the level-select buttons.
             UnityEngine.GUI.contentColor =  UnityEngine.Color.red;
-            UnityEngine.GUI.Label((new UnityEngine.Rect(10, (((float)UnityEngine.Screen.height) - 30), 450, 50)), "new levels every monday");
+            UnityEngine.GUI.Label((new UnityEngine.Rect(10, UnityEngine.Screen.height - 30, 450, 50)), "new levels every monday");
         }
         if (howto)
         {
-            UnityEngine.GUI.DrawTexture((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.32f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.35f), 512, 256)), instl);
+            UnityEngine.GUI.DrawTexture((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.32f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.35f, 512, 256)), instl);
             // This "back" rectangle is anchored 275 and 135 pixels from the bottom-right corner,
             // and the same rectangle is reused on every sub-screen.
             if (UnityEngine.GUI.Button(new UnityEngine.Rect(UnityEngine.Screen.width - 275, UnityEngine.Screen.height - 135, 128, 128), "back"))
@@ -238,7 +238,7 @@ public class menu : UnityEngine.MonoBehaviour
                 levelselect = false;
                 mainmenu = true;
             }
-            if (UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.135f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "Very Easy"))
+            if (UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.135f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "Very Easy"))
             {
                 levelselect = false;
                 level1select = true;
@@ -247,7 +247,7 @@ public class menu : UnityEngine.MonoBehaviour
             // stored as 1. "Very Easy" has no such gate.
             if ((lv1o5 == 1))
             {
-                if (UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.57f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "Easy"))
+                if (UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.57f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "Easy"))
                 {
                     levelselect = false;
                     level2select = true;
@@ -257,11 +257,11 @@ public class menu : UnityEngine.MonoBehaviour
             {
                 // The "locked" placeholder returns its click result unused, so pressing it does
                 // nothing.
-                UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.57f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "locked");
+                UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.57f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "locked");
             }
             if ((lv2o5 == 1))
             {
-                if (UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 2.45f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "Normal"))
+                if (UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 2.45f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "Normal"))
                 {
                     levelselect = false;
                     level3select = true;
@@ -269,11 +269,11 @@ public class menu : UnityEngine.MonoBehaviour
             }
             else
             {
-                UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 2.45f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "locked");
+                UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 2.45f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "locked");
             }
             if ((lv3o5 == 1))
             {
-                if (UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.135f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 2.1f), 256, 128)), "hard"))
+                if (UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.135f, UnityEngine.Screen.height - UnityEngine.Screen.height / 2.1f, 256, 128)), "hard"))
                 {
                     levelselect = false;
                     level4select = true;
@@ -281,7 +281,7 @@ public class menu : UnityEngine.MonoBehaviour
             }
             else
             {
-                UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.135f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 2.1f), 256, 128)), "locked");
+                UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.135f, UnityEngine.Screen.height - UnityEngine.Screen.height / 2.1f, 256, 128)), "locked");
             }
         }
         // The first level of each group is always playable. Each later button is drawn only when
@@ -293,26 +293,26 @@ public class menu : UnityEngine.MonoBehaviour
                 level1select = false;
                 levelselect = true;
             }
-            if (UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.135f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "level 1-1"))
+            if (UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.135f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "level 1-1"))
             {
                 UnityEngine.Application.LoadLevel("lv1o1");
             }
             // Because && short-circuits, GUI.Button is never called while the previous level is
             // uncleared. That means the button is neither drawn nor clickable, not merely
             // disabled.
-            if (((lv1o1 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.57f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "level 1-2")))
+            if (((lv1o1 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.57f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "level 1-2")))
             {
                 UnityEngine.Application.LoadLevel("lv1o2");
             }
-            if (((lv1o2 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 2.45f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "level 1-3")))
+            if (((lv1o2 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 2.45f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "level 1-3")))
             {
                 UnityEngine.Application.LoadLevel("lv1o3");
             }
-            if (((lv1o3 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.135f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 2.1f), 256, 128)), "level 1-4")))
+            if (((lv1o3 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.135f, UnityEngine.Screen.height - UnityEngine.Screen.height / 2.1f, 256, 128)), "level 1-4")))
             {
                 UnityEngine.Application.LoadLevel("lv1o4");
             }
-            if (((lv1o4 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 2.45f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 2.1f), 256, 128)), "level 1-5")))
+            if (((lv1o4 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 2.45f, UnityEngine.Screen.height - UnityEngine.Screen.height / 2.1f, 256, 128)), "level 1-5")))
             {
                 UnityEngine.Application.LoadLevel("lv1o5");
             }
@@ -324,23 +324,23 @@ public class menu : UnityEngine.MonoBehaviour
                 level2select = false;
                 levelselect = true;
             }
-            if (UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.135f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "level 2-1"))
+            if (UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.135f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "level 2-1"))
             {
                 UnityEngine.Application.LoadLevel("lv2o1");
             }
-            if (((lv2o1 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.57f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "level 2-2")))
+            if (((lv2o1 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.57f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "level 2-2")))
             {
                 UnityEngine.Application.LoadLevel("lv2o2");
             }
-            if (((lv2o2 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 2.45f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "level 2-3")))
+            if (((lv2o2 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 2.45f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "level 2-3")))
             {
                 UnityEngine.Application.LoadLevel("lv2o3");
             }
-            if (((lv2o3 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.135f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 2.1f), 256, 128)), "level 2-4")))
+            if (((lv2o3 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.135f, UnityEngine.Screen.height - UnityEngine.Screen.height / 2.1f, 256, 128)), "level 2-4")))
             {
                 UnityEngine.Application.LoadLevel("lv2o4");
             }
-            if (((lv2o4 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 2.45f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 2.1f), 256, 128)), "level 2-5")))
+            if (((lv2o4 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 2.45f, UnityEngine.Screen.height - UnityEngine.Screen.height / 2.1f, 256, 128)), "level 2-5")))
             {
                 UnityEngine.Application.LoadLevel("lv2o5");
             }
@@ -352,23 +352,23 @@ public class menu : UnityEngine.MonoBehaviour
                 level3select = false;
                 levelselect = true;
             }
-            if (UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.135f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "level 3-1"))
+            if (UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.135f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "level 3-1"))
             {
                 UnityEngine.Application.LoadLevel("lv3o1");
             }
-            if (((lv3o1 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.57f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "level 3-2")))
+            if (((lv3o1 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.57f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "level 3-2")))
             {
                 UnityEngine.Application.LoadLevel("lv3o2");
             }
-            if (((lv3o2 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 2.45f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "level 3-3")))
+            if (((lv3o2 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 2.45f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "level 3-3")))
             {
                 UnityEngine.Application.LoadLevel("lv3o3");
             }
-            if (((lv3o3 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.135f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 2.1f), 256, 128)), "level 3-4")))
+            if (((lv3o3 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.135f, UnityEngine.Screen.height - UnityEngine.Screen.height / 2.1f, 256, 128)), "level 3-4")))
             {
                 UnityEngine.Application.LoadLevel("lv3o4");
             }
-            if (((lv3o4 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 2.45f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 2.1f), 256, 128)), "level 3-5")))
+            if (((lv3o4 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 2.45f, UnityEngine.Screen.height - UnityEngine.Screen.height / 2.1f, 256, 128)), "level 3-5")))
             {
                 UnityEngine.Application.LoadLevel("lv3o5");
             }
@@ -380,25 +380,25 @@ public class menu : UnityEngine.MonoBehaviour
                 level4select = false;
                 levelselect = true;
             }
-            if (UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.135f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "level 4-1"))
+            if (UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.135f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "level 4-1"))
             {
                 UnityEngine.Application.LoadLevel("lv4o1");
             }
-            if (((lv4o1 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.57f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "level 4-2")))
+            if (((lv4o1 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.57f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "level 4-2")))
             {
                 UnityEngine.Application.LoadLevel("lv4o2");
             }
             // This slot checks lv4o2 but shows "soon" and loads nothing when clicked.
-            if (((lv4o2 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 2.45f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 1.267f), 256, 128)), "soon")))
+            if (((lv4o2 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 2.45f, UnityEngine.Screen.height - UnityEngine.Screen.height / 1.267f, 256, 128)), "soon")))
             {
             }
             // This gate reads lv4o3 while launching level 4-4, so 4-4 appears only after a 4-3
             // clear is stored.
-            if (((lv4o3 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 1.135f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 2.1f), 256, 128)), "level 4-4")))
+            if (((lv4o3 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 1.135f, UnityEngine.Screen.height - UnityEngine.Screen.height / 2.1f, 256, 128)), "level 4-4")))
             {
                 UnityEngine.Application.LoadLevel("lv4o4");
             }
-            if (((lv4o4 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(((float)UnityEngine.Screen.width) - (((float)UnityEngine.Screen.width) / 2.45f), ((float)UnityEngine.Screen.height) - (((float)UnityEngine.Screen.height) / 2.1f), 256, 128)), "level 4-5")))
+            if (((lv4o4 == 1) && UnityEngine.GUI.Button((new UnityEngine.Rect(UnityEngine.Screen.width - UnityEngine.Screen.width / 2.45f, UnityEngine.Screen.height - UnityEngine.Screen.height / 2.1f, 256, 128)), "level 4-5")))
             {
                 UnityEngine.Application.LoadLevel("lv4o5");
             }
